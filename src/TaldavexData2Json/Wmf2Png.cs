@@ -11,7 +11,7 @@ namespace Wmf2Png
             String wmfpath = @"C:\Users\jdoe\Desktop\6.wmf";
             float width = 0;
             float height = 0;
-            int devided = 5;
+            int factor = 5;
             if (args.Length==1)
             {
                 wmfpath = args[0];
@@ -20,11 +20,11 @@ namespace Wmf2Png
             {
                 if (args.Length >= 4)
                 {
-                    devided = int.Parse(args[3]);
+                    factor = int.Parse(args[3]);
                 }
                 wmfpath = args[0];
-                width = float.Parse(args[1]) * devided;
-                height = float.Parse(args[2]) * devided;
+                width = float.Parse(args[1]) * factor;
+                height = float.Parse(args[2]) * factor;
             }
 
             var img = Image.FromFile(wmfpath, true);

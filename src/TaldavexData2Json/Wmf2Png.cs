@@ -38,7 +38,7 @@ namespace Wmf2Png
             Bitmap resizedBitmap = new Bitmap(
                  img, size);
             Graphics graphics = Graphics.FromImage(
-            (Image)resizedBitmap);
+            resizedBitmap);
             graphics.Clear(Color.Transparent);
             graphics.DrawImage(
                 img, 0, 0, width, height);
